@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class Audio_Tween : MonoBehaviour {
+
+	public static Audio_Tween myScript;
+
+	public GameObject Aplha;
+
+	public GameObject Btn_Back;
+	public GameObject Btn_Mg;
+
+	void Awake()
+	{
+		myScript = this;
+	}
+
+	void Start () {
+	
+	}
+
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	public void Audio_In()
+	{		
+		MenuManager.myScript.GameAtPage = MenuManager.GameInMenuState.Audio;
+
+		iTween.MoveTo(Aplha.gameObject, iTween.Hash("x",0,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
+		iTween.MoveTo(Btn_Back.gameObject, iTween.Hash("x",-427,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
+		iTween.MoveTo(Btn_Mg.gameObject, iTween.Hash("x",0,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
+	}
+
+	public void Audio_Out(float Value)
+	{
+
+		iTween.MoveTo(Btn_Mg.gameObject, iTween.Hash("x",Value,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
+		iTween.MoveTo(Aplha.gameObject, iTween.Hash("x",Value,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
+
+		if(Value < 0)
+		{
+			iTween.MoveTo(Btn_Back.gameObject, iTween.Hash("x",Value,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
+		}
+		else
+		{
+			iTween.MoveTo(Btn_Back.gameObject, iTween.Hash("x",-Value,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
+		}
+	}
+}

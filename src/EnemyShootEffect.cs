@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class EnemyShootEffect : MonoBehaviour
+{
+	public static EnemyShootEffect myScript;
+	public int HealthEffect;
+	[HideInInspector]
+	public int EffectedHealth;
+	[HideInInspector]
+	public float BloodEffectValue;
+	
+	void Awake()
+	{
+		myScript = this;
+	}
+	
+	void Start()
+	{
+
+	}
+	
+	void Update()
+	{
+		
+	}
+	
+	public void ApplyEffect()
+	{
+		if (GameManger.myScript.Player_Health > 0)
+		{
+			EffectedHealth = Random.Range(HealthEffect - HealthEffect / 2, HealthEffect + 2);
+			print("health Effect : " + EffectedHealth);
+			if (TimerScript.myScript.TimerTimeInSec > 0)
+			{
+				GameManger.myScript.Player_Health -= EffectedHealth;
+			}
+			CamShakeEffect.myScript.CallEffect(Random.Range(1, 8));
+			if (GameManger.myScript.Player_Health < 0)
+			{
+				GameManger.myScript.Call_AskLife2();
+			}
+			BleedBehavior.BloodAmount = BloodEffectValue;
+		}
+		else
+		{
+			CancelInvoke();
+		}
+	}
+	
+}
