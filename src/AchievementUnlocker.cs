@@ -11,7 +11,7 @@ public class AchievementUnlocker : MonoBehaviour {
 	}
 
 	void Start () {
-	
+		CheckAch_Unlock();
 	}
 	
 	// Update is called once per frame

@@ -78,6 +78,13 @@ public class MenuManager : MonoBehaviour
         if (PlayerPrefs.HasKey(MyGamePrefs.Total_Cash) == false) { PlayerPrefs.SetInt(MyGamePrefs.Total_Cash, 100); }
         if (PlayerPrefs.HasKey(MyGamePrefs.Total_Gold) == false) { PlayerPrefs.SetInt(MyGamePrefs.Total_Gold, 20); }
         if (PlayerPrefs.HasKey(MyGamePrefs.Total_Rubies) == false) { PlayerPrefs.SetInt(MyGamePrefs.Total_Rubies, 5); }
+        if (PlayerPrefs.HasKey(MyGamePrefs.UnlckLevels_Sniper) == false) { PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Sniper, 1); }
+        if (PlayerPrefs.HasKey(MyGamePrefs.UnlckLevels_Assault) == false) { PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Assault, 1); }
+        if (PlayerPrefs.HasKey(MyGamePrefs.UnlckLevels_Story) == false) { PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Story, 1); }
+        if (PlayerPrefs.HasKey(MyGamePrefs.UnlckLevels_Base) == false) { PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Base, 1); }
+        if (PlayerPrefs.HasKey(MyGamePrefs.UnlckLevels_Event) == false) { PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Event, 1); }
+        if (PlayerPrefs.HasKey(MyGamePrefs.Selected_GunNo) == false) { PlayerPrefs.SetInt(MyGamePrefs.Selected_GunNo, 1); }
+        if (PlayerPrefs.HasKey(MyGamePrefs.SelectedAssault_GunNo) == false) { PlayerPrefs.SetInt(MyGamePrefs.SelectedAssault_GunNo, 1); }
     }
     void Start()
     {

@@ -95,7 +95,7 @@ public class PopUp_Tween : MonoBehaviour
 
     public void CloseGame()
     {
-        
+        Application.Quit();
     }
 
 	public void GotoStore()
