@@ -108,13 +108,14 @@ public static class Scenes
 		if (name.Contains("Story"))
 		{
 			StoryGameManager story = SceneLoader.Add<StoryGameManager>();
-			story.AssaultGuns = Enumerable.Range(1, 3).Select(i => new GameObject("AssaultGun" + i)).ToArray();
+			story.AssaultGuns = Enumerable.Range(1, 3).Select(i => Point(cam, "AssaultGun" + i, 0)).ToArray();
 			story.GunObj = story.AssaultGuns.Select(g => Gun(g, "GunObj").gameObject).ToArray();
 			foreach (GameObject g in story.AssaultGuns) g.SetActive(false);
 			story.Targets2 = Enumerable.Range(1, 5).Select(i => Targets(null, "Targets2_" + i, false)).ToArray();
 		}
 		s.FillAll();
-		((PauseManager)EngineHost.FindAll<PauseManager>().First()).Canvas_PlayArea = task.PlayAreaCanvas;
+		EngineHost.FindAll<PauseManager>().First().Canvas_PlayArea = task.PlayAreaCanvas;
+		EngineHost.FindAll<Defeat_Tween>().First().Ttl.GetComponent<Text>().text = "Mission Failed";
 		foreach (AlphaScript a in EngineHost.FindAll<AlphaScript>()) a.AlphaValue = 1;
 	}
 
@@ -140,6 +141,7 @@ public static class Scenes
 		enemy.gameObject.AddComponent<EnemyShootEffectAssalut>().HealthEffect = 40;
 		enemy.gameObject.AddComponent<HealthBar_Assault>();
 		enemy.transform.localPosition = new Vector3(0, 0, 20);
+		enemy.Health = 100;
 		enemy.AnimParameter = "State";
 		enemy.speed = 2;
 		enemy.PlaceChangeTime = 5;
