@@ -67,6 +67,7 @@ public static class Scenes
 		s.Extras["FadeImage"] = s.Extras["FadeImage2"] = s.Extras["Defeat_Tween.Alpha"] = s.Extras["TargetIcon"] = new[] { typeof(Image), typeof(AlphaScript) };
 		s.Extras["Defeat_Tween.Ttl"] = s.Extras["Defeat_Tween.Text_Targets"] = new[] { typeof(Text), typeof(AlphaScript) };
 		s.Extras["YouWereKilled"] = new[] { typeof(Text), typeof(TypeWriter_CS) };
+		s.Extras["Canvas_Life"] = s.Extras["Canvas_Life2"] = new[] { typeof(Text) };
 		s.Extras["Char_GunObj"] = s.Extras["FireObj"] = new[] { typeof(SimpleShootingScript) };
 		s.Extras["VehicleWheels"] = new[] { typeof(AutoMoveAndRotate) };
 		s.Sizes["Levels"] = s.Sizes["CamPos2"] = s.Sizes["Targets2"] = s.Sizes["LevelTargets"] = 5;
@@ -116,6 +117,8 @@ public static class Scenes
 		s.FillAll();
 		EngineHost.FindAll<PauseManager>().First().Canvas_PlayArea = task.PlayAreaCanvas;
 		EngineHost.FindAll<Defeat_Tween>().First().Ttl.GetComponent<Text>().text = "Mission Failed";
+		game.Canvas_Life.GetComponent<Text>().text = "Time Up! Continue for 15 more seconds?";
+		game.Canvas_Life2.GetComponent<Text>().text = "You are hurt! Continue with 30 more health?";
 		foreach (AlphaScript a in EngineHost.FindAll<AlphaScript>()) a.AlphaValue = 1;
 	}
 
