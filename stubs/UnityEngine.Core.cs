@@ -167,7 +167,6 @@ namespace UnityEngine
 	public class Coroutine
 	{
 		internal MonoBehaviour owner;
-		internal string methodName;
 		internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal float resumeAt;
 		internal int frame;
@@ -228,9 +227,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName, object value = null)
 		{
-			Coroutine c = StartCoroutine((IEnumerator)CallByName(methodName, value));
-			c.methodName = methodName;
-			return c;
+			return StartCoroutine((IEnumerator)CallByName(methodName, value));
 		}
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
@@ -239,8 +236,6 @@ namespace UnityEngine
 			if (EngineHost.Advance(c)) EngineHost.coroutines.Add(c);
 			return c;
 		}
-		public void StopCoroutine(string methodName) { EngineHost.coroutines.RemoveAll(c => c.owner == (object)this && c.methodName == methodName); }
-		public void StopAllCoroutines() { EngineHost.coroutines.RemoveAll(c => c.owner == (object)this); }
 	}
 
 	public enum Space { World, Self }
@@ -270,8 +265,6 @@ namespace UnityEngine
 			Vector3 ps = p == null ? Vector3.one : p.lossyScale;
 			localScale = new Vector3(scale.x / ps.x, scale.y / ps.y, scale.z / ps.z);
 		}
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 
 		public Vector3 lossyScale { get { return parentValue == null ? localScale : Vector3.Scale(parentValue.lossyScale, localScale); } }
 		public Vector3 position
@@ -300,8 +293,6 @@ namespace UnityEngine
 			Vector3 v = Quaternion.Inverse(localRotation) * ((parentValue == null ? p : parentValue.InverseTransformPoint(p)) - localPosition);
 			return new Vector3(v.x / localScale.x, v.y / localScale.y, v.z / localScale.z);
 		}
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
 		public void LookAt(Transform target) { LookAt(target.position); }
 		public void LookAt(Vector3 worldPosition)

@@ -116,10 +116,8 @@ namespace UnityEngine
 			return values.TryGetValue(key, out v) && v[0] == type ? v[1] : null;
 		}
 		public static int GetInt(string key, int defaultValue = 0) { string v = Get(key, "int"); return v == null ? defaultValue : int.Parse(v); }
-		public static float GetFloat(string key, float defaultValue = 0f) { string v = Get(key, "float"); return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture); }
 		public static string GetString(string key, string defaultValue = "") { return Get(key, "string") ?? defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = new[] { "int", value.ToString() }; }
-		public static void SetFloat(string key, float value) { values[key] = new[] { "float", value.ToString(CultureInfo.InvariantCulture) }; }
 		public static void SetString(string key, string value) { values[key] = new[] { "string", value }; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); }
