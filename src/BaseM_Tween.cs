@@ -128,7 +128,8 @@ public class BaseM_Tween : MonoBehaviour {
 
 	public void BasePage_In(int Count)
 	{
-		MenuManager.myScript.GameAtPage = MenuManager.GameInMenuState.BaseC1;
+		Count_Base = Count;
+		CheckState();
 
 		iTween.MoveTo(Btn_Back.gameObject, iTween.Hash("x",-427,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));
 		iTween.MoveTo(Btn_Mg.gameObject, iTween.Hash("x",0,"time",0.5f, "islocal",true,"delay",0, "easetype", iTween.EaseType.easeOutCubic));

@@ -474,7 +474,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt(MyGamePrefs.Selected_ThemeNo, 3);
             PlayerPrefs.SetInt(MyGamePrefs.Selected_Level, LevelNo);
         }
-        else if (PlayerPrefs.GetInt(MyGamePrefs.UnlckLevels_Sniper) >= LevelNo + 5)
+        else if (PlayerPrefs.GetInt(MyGamePrefs.UnlckLevels_Sniper) >= LevelNo + 10)
         {
             MyGamePrefs.Selected_ModeNo = 1;
             MyGamePrefs.Selected_GameplayNo = 1;

@@ -20,11 +20,11 @@ public class MenuRulesTests : GameTest
 		Run("wait 1");
 	}
 
-	// Level 4 needs progress 4 in camp 1, 9 in camp 2, 14 in camp 3; one less changes nothing. (LoadLevel_CampSniper3
-	// checks camp 2's threshold; that first-commit line is not named for a mend, so it is left out here.)
+	// Level 4 needs progress 4 in camp 1, 9 in camp 2, 14 in camp 3; one less changes nothing.
 	[Theory]
 	[InlineData("LoadLevel_CampSniper1", 1, 1, "Theme_Snow1_1")]
 	[InlineData("LoadLevel_CampSniper2", 1, 2, "Theme_Desert1_2")]
+	[InlineData("LoadLevel_CampSniper3", 1, 3, "Theme_Prision1_1")]
 	[InlineData("LoadLevel_CampAssault1", 2, 1, "Theme_SnowA1_1")]
 	[InlineData("LoadLevel_CampAssault2", 2, 2, "Theme_DesertA1_2")]
 	[InlineData("LoadLevel_CampAssault3", 2, 3, "Theme_PrisionA1_1")]
@@ -87,9 +87,8 @@ public class MenuRulesTests : GameTest
 	[InlineData(11, Page.StoryMissionsC3)]
 	[InlineData(12, Page.MissionsC3)]
 	[InlineData(13, Page.BaseC1)]
-	// BasePage_In names every base page BaseC1, whichever base it shows.
-	[InlineData(14, Page.BaseC1)]
-	[InlineData(15, Page.BaseC1)]
+	[InlineData(14, Page.BaseC2)]
+	[InlineData(15, Page.BaseC3)]
 	[InlineData(16, Page.Mode)]
 	[InlineData(17, Page.Events)]
 	[InlineData(18, Page.Menu)]
