@@ -79,7 +79,11 @@ public class LevelRulesTests : GameTest
 	{
 		StartLevel();
 		Aim(x, y);
-		Run("wait " + settle, "GenericShooter_Assault.CheckFire true", "GenericShooter_Assault.CheckFire false");
+		Run("wait " + settle);
+		Transform gun = RayCastFire_Assault.myScript.transform;
+		Assert.True(Physics.Raycast(new Ray(gun.position, gun.forward), out RaycastHit aimed, 100f));
+		Assert.Equal(tag, aimed.transform.tag);
+		Run("GenericShooter_Assault.CheckFire true", "GenericShooter_Assault.CheckFire false");
 
 		Assert.Single(EngineHost.Objects, o => o.name == impact);
 		Assert.Equal(enemyBar, Bar(Enemy));
