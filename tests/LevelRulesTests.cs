@@ -80,8 +80,8 @@ public class LevelRulesTests : GameTest
 		StartLevel();
 		Aim(x, y);
 		Run("wait " + settle);
-		Transform gun = RayCastFire_Assault.myScript.transform;
-		Assert.True(Physics.Raycast(new Ray(gun.position, gun.forward), out RaycastHit aimed, 100f));
+		RayCastFire_Assault gun = RayCastFire_Assault.myScript;
+		Assert.True(Physics.Raycast(new Ray(gun.transform.position, gun.transform.forward), out RaycastHit aimed, gun.range));
 		Assert.Equal(tag, aimed.transform.tag);
 		Run("GenericShooter_Assault.CheckFire true", "GenericShooter_Assault.CheckFire false");
 
