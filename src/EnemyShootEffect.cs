@@ -35,7 +35,7 @@ public class EnemyShootEffect : MonoBehaviour
 				GameManger.myScript.Player_Health -= EffectedHealth;
 			}
 			CamShakeEffect.myScript.CallEffect(Random.Range(1, 8));
-			if (GameManger.myScript.Player_Health < 0)
+			if (GameManger.myScript.Player_Health <= 0)
 			{
 				GameManger.myScript.Call_AskLife2();
 			}

@@ -47,7 +47,7 @@ public class EnemyShootEffectAssalut : MonoBehaviour
 						CamShakeEffect.myScript.CallEffect(Random.Range(1, 8));
 					}
 
-					if (GameManger.myScript.Player_Health < 0)
+					if (GameManger.myScript.Player_Health <= 0)
 					{
 						GameManger.myScript.Call_AskLife2();
 					}

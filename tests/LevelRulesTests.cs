@@ -1,5 +1,6 @@
 // The rules the level jobs rest on: camera clamps and zoom, damage by tag, the enemy's and the vehicle's
 // routes, the progress a completed level saves, the timer, the defeat reasons and the third-defeat offer.
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -91,6 +92,26 @@ public class LevelRulesTests : GameTest
 		Assert.Equal(headshots, PlayerPrefs.GetInt(MyGamePrefs.HeadshotsNo));
 		Assert.Equal(fireStarted, FireStarted.myScript.Is_FireStarted);
 		Assert.Equal("0/2", Targets);
+	}
+
+	// A hit that takes health to exactly 0 offers the life too, from the enemy (40: 20 to 41) and the vehicle (10: 5 to 11).
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void AHitThatLeavesNoHealthOffersALife(bool vehicle)
+	{
+		StartLevel();
+		Random.InitState(5);
+		Game.Player_Health = vehicle ? Random.Range(5, 12) : Random.Range(20, 42);
+		Random.InitState(5);
+		if (vehicle) Vehicle.GetComponent<EnemyShootEffect>().ApplyEffect();
+		else
+		{
+			IEnumerator hit = Enemy.GetComponent<EnemyShootEffectAssalut>().ApplyEffect();
+			while (hit.MoveNext()) { }
+		}
+		Assert.Equal(0, Game.Player_Health);
+		Assert.True(Game.Canvas_Life2.activeSelf);
 	}
 
 	[Fact]
