@@ -37,8 +37,6 @@ public class EnergyLogic : MonoBehaviour {
 			
 		TotalTimeForFull = 0;
 
-		PlayerPrefs.SetInt(MyGamePrefs.EnergyValue,0);
-
 		if(!PlayerPrefs.HasKey(MyGamePrefs.EnergyValue))
 		{
 			PlayerPrefs.SetInt(MyGamePrefs.EnergyValue,10);

@@ -233,6 +233,7 @@ public class MenuJobsTests : GameTest
 	public void Job11_EnergyShowsItsCountCountsDownAndGainsAPointEachPeriod()
 	{
 		BonusCollected(0);
+		PlayerPrefs.SetInt(MyGamePrefs.EnergyValue, 0);
 		Load("Menu");
 		EnergyLogic energy = EnergyLogic.myScript;
 		Run("wait 2.5");
@@ -242,6 +243,8 @@ public class MenuJobsTests : GameTest
 		Run("quit");
 		DateTime closed = DateTime.FromBinary(long.Parse(PlayerPrefs.GetString(MyGamePrefs.GameClosedTime)));
 		Assert.InRange((DateTime.Now - closed).TotalMinutes, 0, 1);
+		Load("Menu");
+		Assert.Equal(" 1 /10", EnergyLogic.myScript.Text_LifeCount.text);
 	}
 
 	[Fact]

@@ -229,6 +229,7 @@ public class MenuRulesTests : GameTest
 	[Fact]
 	public void EnergyGainsExactlyOnePointAPeriodUntilItIsFullAtTen()
 	{
+		PlayerPrefs.SetInt(MyGamePrefs.EnergyValue, 0);
 		QuietMenu();
 		EnergyLogic energy = EnergyLogic.myScript;
 		Run("wait 124.5");
