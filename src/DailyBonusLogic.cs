@@ -54,17 +54,18 @@ public class DailyBonusLogic : MonoBehaviour {
 		print("This Day :"+Day_Open+" Day_LastBonusCollected : "+Day_LastBonusCollected);
 		print("Diff Day : "+(Day_Open - Day_LastBonusCollected));
 		// Example: collected on day 40 and opened on day 43 gives 3. When the year rolls over,
-		// DayOfYear restarts, so the result can be negative.
+		// DayOfYear restarts, so last year's length is added back.
 		Day_Diff = (Day_Open - Day_LastBonusCollected);
+		if(Day_Diff<0) Day_Diff += new System.DateTime(System.DateTime.UtcNow.Year-1,12,31).DayOfYear;
 		CheckBonus();
 
 	}
 
 	public void CheckBonus()
 	{
-		// The GameFirstTime key is written here, so this branch runs only once per install and
-		// offers the first button.
-		if(!PlayerPrefs.HasKey(MyGamePrefs.GameFirstTime))
+		// The GameFirstTime key is written here, so this branch runs once per install, and again
+		// when more than seven days have passed, and offers the first button.
+		if(!PlayerPrefs.HasKey(MyGamePrefs.GameFirstTime) || Day_Diff > 7)
 		{
 			PlayerPrefs.SetString(MyGamePrefs.GameFirstTime,"false");
 			print("Give Day "+Day_CurrentBonusNo+" Bonus");
@@ -74,8 +75,7 @@ public class DailyBonusLogic : MonoBehaviour {
 		}
 		else
 		{
-			// A difference of 0 means today's bonus is already taken. A negative value or one
-			// above 7 matches no case and leaves the buttons as the scene set them.
+			// A difference of 0 means today's bonus is already taken.
 			switch(Day_Diff)
 			{
 			case 0:
@@ -127,7 +127,8 @@ public class DailyBonusLogic : MonoBehaviour {
 	/// <summary>
 	/// Buttons before Value are greyed and ticked. Button Value turns green and clickable, and
 	/// later ones are greyed and unticked. Example: Value 3 ticks buttons 0 to 2 and opens button
-	/// 3. With Value 7, buttons 0 to 6 are ticked and button 7 is left untouched.
+	/// 3. With Value 7, buttons 0 to 6 are ticked and button 7 opens. A button below Day_LastBonusNo
+	/// was taken already, so it is ticked instead of opened.
 	/// </summary>
 	public void LockElseDays(int Value)
 	{
@@ -135,22 +136,27 @@ public class DailyBonusLogic : MonoBehaviour {
 		{
 			if(Value==7)
 			{
-				if(i<Value)
+				if(i<Value || i<Day_LastBonusNo)
 				{
 					ClimeBtns[i].GetComponent<Image>().sprite = GryBar;
 					RightMarks[i].gameObject.SetActive(true);
 					ClimeBtns[i].GetComponent<Button>().enabled = false;
+				}
+				else
+				{
+					ClimeBtns[i].GetComponent<Image>().sprite = GreenBar;
+					ClimeBtns[i].GetComponent<Button>().enabled = true;
 				}
 			}
 			else
 			{
-				if(i<Value)
+				if(i<Value || i<Day_LastBonusNo)
 				{
 					ClimeBtns[i].GetComponent<Image>().sprite = GryBar;
 					RightMarks[i].gameObject.SetActive(true);
 					ClimeBtns[i].GetComponent<Button>().enabled = false;
 				}
-				if(i==Value)
+				if(i==Value && i>=Day_LastBonusNo)
 				{
 					ClimeBtns[i].GetComponent<Image>().sprite = GreenBar;
 					ClimeBtns[i].GetComponent<Button>().enabled = true;
@@ -167,10 +173,11 @@ public class DailyBonusLogic : MonoBehaviour {
 
 	/// <summary>
 	/// Value is 1-based and greys ClimeBtns[Value-1]. Only day 1 stores today as the collected day.
-	/// The other cases only add currency and update the display.
+	/// Every claim stores its day as the last bonus taken, so it is not offered again.
 	/// </summary>
 	public void CheckBonusValue(int Value)
 	{
+		PlayerPrefs.SetInt(MyGamePrefs.Day_LastBonusNo,Value);
 		switch(Value)
 		{
 		case 1:

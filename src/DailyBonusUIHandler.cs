@@ -11,9 +11,10 @@ public class DailyBonusUIHandler : MonoBehaviour {
 		myScript = this;
 
 		// Decided before any Start (DailyBonusLogic writes GameFirstTime in its Start): a bonus is
-		// due on the first run, or 1 to 7 days after the last collection, the cases in which
-		// DailyBonusLogic opens a claim button.
+		// due on the first run, or a day or more after the last collection unless that day's bonus
+		// is taken, the cases in which DailyBonusLogic opens a claim button.
 		int Day_Diff = System.DateTime.UtcNow.DayOfYear - PlayerPrefs.GetInt(MyGamePrefs.Day_Collected);
-		Is_DialyBonusTrue = !PlayerPrefs.HasKey(MyGamePrefs.GameFirstTime) || (Day_Diff >= 1 && Day_Diff <= 7);
+		if(Day_Diff<0) Day_Diff += new System.DateTime(System.DateTime.UtcNow.Year-1,12,31).DayOfYear;
+		Is_DialyBonusTrue = !PlayerPrefs.HasKey(MyGamePrefs.GameFirstTime) || (Day_Diff >= 1 && PlayerPrefs.GetInt(MyGamePrefs.Day_LastBonusNo) <= Day_Diff);
 	}
 }

@@ -177,6 +177,7 @@ public class LevelJobsTests : GameTest
 	[Fact]
 	public void Job25_TheDefeatPageThenRetryReloadsTheLevelAndMenuReturnsToTheMenu()
 	{
+		MenuTestHelpers.BonusCollected(0);
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		string log = Logged("GameManger.Call_LifeLeveFail", "wait 4");
 		Defeat_Tween defeat = Defeat_Tween.myScript;

@@ -182,19 +182,27 @@ public class MenuRulesTests : GameTest
 		Assert.Equal((payingAfter, gainedAfter), (Stored(payKey), Stored(gainKey)));
 	}
 
-	// Days since the last claim (-1: first run). Buttons: G open, T claimed (grey, ticked), L later (grey), - as the scene set it.
+	// Days since the last claim (-1: first run), then that day's claim and a reopen. Buttons: G open, T claimed
+	// (grey, ticked), L later (grey), - as the scene set it.
 	[Theory]
 	[InlineData(-1, "G-------", true)]
 	[InlineData(0, "T-------", false)]
 	[InlineData(1, "TGLLLLLL", true)]
 	[InlineData(4, "TTTTGLLL", true)]
-	[InlineData(7, "TTTTTTT-", true)]
-	[InlineData(8, "--------", false)]
-	public void TheDaysSinceTheLastClaimOpenThatDaysButtonAndDecideWhetherThePanelShows(int days, string buttons, bool shown)
+	[InlineData(7, "TTTTTTTG", true)]
+	[InlineData(8, "G-------", true)]
+	[InlineData(3, "TTTTLLLL", false, 4)]
+	public void TheDaysSinceTheLastClaimOpenThatDaysButtonAndDecideWhetherThePanelShows(int days, string buttons, bool shown, int claim = 0)
 	{
 		if (days >= 0) BonusCollected(days);
 		Load("Menu");
 		Run("wait 1");
+		if (claim > 0)
+		{
+			Run("DailyBonusLogic.CheckBonusValue " + claim);
+			Load("Menu");
+			Run("wait 1");
+		}
 		DailyBonusLogic bonus = DailyBonusLogic.myScript;
 		Assert.Equal(shown ? Page.DailyBonus : Page.Menu, At);
 		Assert.Equal(buttons, string.Concat(bonus.ClimeBtns.Select((b, i) =>
