@@ -127,6 +127,7 @@ public static class Scenes
 	{
 		RayCastFire_Assault ray = SceneLoader.Add<RayCastFire_Assault>(parent, name);
 		ray.inaccuracy = 0.005f;
+		ray.mask.value = ~(1 << 8); // every layer but the player's own (8)
 		GenericShooter_Assault trigger = ray.gameObject.AddComponent<GenericShooter_Assault>();
 		trigger.FireRate = 0.25f;
 		trigger.ZoomMiltiplier = 30;

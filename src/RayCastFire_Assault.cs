@@ -66,8 +66,9 @@ public class RayCastFire_Assault : MonoBehaviour {
         // Ray normalizes the direction, so range stays a world distance whatever the spread.
         Ray r = new Ray(transform.position, d);
         RaycastHit hit = new RaycastHit();
-        // Only the first collider within range counts. A miss spawns nothing and deals no damage.
-        if (Physics.Raycast(r, out hit, range)) {
+        // Only the first collider within range on a layer in mask counts. A miss spawns nothing and
+        // deals no damage.
+        if (Physics.Raycast(r, out hit, range, mask)) {
             GameObject o;
             // Tags are matched exactly and in this order, so only the first matching branch runs
             // for a hit.

@@ -147,7 +147,7 @@ namespace UnityEngine
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 	}
 
-	public struct LayerMask { public int value; }
+	public struct LayerMask { public int value; public static implicit operator int(LayerMask mask) { return mask.value; } }
 
 	public struct RaycastHit
 	{
@@ -159,15 +159,16 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		/// <summary>The nearest active, enabled box collider that the ray meets within maxDistance.</summary>
-		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
+		/// <summary>The nearest active, enabled box collider on a layer in layerMask (by default every layer but
+		/// Ignore Raycast, 2) that the ray meets within maxDistance.</summary>
+		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask = ~(1 << 2))
 		{
 			hit = new RaycastHit();
 			float best = maxDistance;
 			bool any = false;
 			foreach (BoxCollider box in EngineHost.FindAll<BoxCollider>())
 			{
-				if (!box.enabled || !box.gameObject.activeInHierarchy) continue;
+				if (!box.enabled || !box.gameObject.activeInHierarchy || (layerMask & (1 << box.gameObject.layer)) == 0) continue;
 				Transform t = box.transform;
 				Vector3 o = t.InverseTransformPoint(ray.origin) - box.center;
 				Vector3 d = t.InverseTransformPoint(ray.origin + ray.direction) - box.center - o;

@@ -89,6 +89,10 @@ public class LevelJobsTests : GameTest
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		Assert.Equal(-1, Bar(Enemy));
+		// The shooter's own body, on the player layer (8) that the rifle's mask leaves out, is in the line of fire.
+		GameObject body = new GameObject("Body") { layer = 8 };
+		body.AddComponent<BoxCollider>();
+		body.transform.position = Camera.main.transform.position + Camera.main.transform.forward;
 
 		Run("GenericShooter_Assault.CheckFire true", "GenericShooter_Assault.CheckFire false", "wait 0.1");
 		Assert.Equal(0.5f, Bar(Enemy));
