@@ -240,7 +240,7 @@ public class RayCastFire_Assault : MonoBehaviour {
                 temp.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
                 temp.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
                 // The health bar lives one level above temp.
-                CheckBulletEffect(hit.transform.parent.parent.parent.parent.parent.parent.parent.parent.gameObject);
+                CheckBulletEffect(hit.transform.parent.parent.parent.parent.parent.parent.parent.gameObject);
             } else if (hit.transform.tag == "Hand_Left2" || hit.transform.tag == "Hand_Right2") {
                 print("Name : " + hit.transform.name);
                 o = Instantiate(BloodPart, hit.point - new Vector3(0f, 1f, 0f), Quaternion.identity) as GameObject;
