@@ -154,7 +154,7 @@ public class CameraController : MonoBehaviour {
 			FinalRotWithLerp.y = Mathf.Lerp(FinalRotWithLerp.y,rotationY,Time.deltaTime * 2);
 			FinalRotWithLerp.z = 0;
 			
-			// Rotation is written only for controls 1 and 3.
+			// Rotation is written for controls 1, 2 and 3.
 			if (GameVar.GameControlles == 3) 
 			{
 			Vector3 RotationVal= new Vector3 (-FinalRotWithLerp.y + extraXVal,FinalRotWithLerp.x + extraYVal, 0);
@@ -162,7 +162,7 @@ public class CameraController : MonoBehaviour {
 			}
 			
 			//---
-			if (GameVar.GameControlles == 1) 
+			if (GameVar.GameControlles == 1 || GameVar.GameControlles == 2) 
 			{
 			Vector3 RotationVal= new Vector3 (-FinalRotWithLerp.y + extraXVal,FinalRotWithLerp.x + extraYVal, 0);
 			transform.localEulerAngles = RotationVal;

@@ -148,14 +148,14 @@ public class CameraControllesAssaults : MonoBehaviour
 						FinalRotWithLerp.y = Mathf.Lerp (FinalRotWithLerp.y, rotationY, Time.deltaTime * 2);
 						FinalRotWithLerp.z = 0;
 			
-						// The transform is rotated only for controls 1 and 3.
+						// The transform is rotated for controls 1, 2 and 3.
 						if (GameVar.GameControlles == 3) {
 								Vector3 RotationVal = new Vector3 (-FinalRotWithLerp.y + extraXVal, FinalRotWithLerp.x + extraYVal, 0);
 								transform.localEulerAngles = RotationVal;
 						}
 			
 						//---
-						if (GameVar.GameControlles == 1) {
+						if (GameVar.GameControlles == 1 || GameVar.GameControlles == 2) {
 								Vector3 RotationVal = new Vector3 (-FinalRotWithLerp.y + extraXVal, FinalRotWithLerp.x + extraYVal, 0);
 								transform.localEulerAngles = RotationVal;
 						}

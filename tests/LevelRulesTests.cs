@@ -44,8 +44,7 @@ public class LevelRulesTests : GameTest
 		dynamic look = (object)Camera.main.GetComponent<CameraController>() ?? Camera.main.GetComponent<CameraControllesAssaults>();
 		Assert.Equal(turn, (float)look.rotationX);
 		Assert.Equal(tilt, (float)look.rotationY);
-		if (control != 2)
-			Assert.InRange(Vector3.Distance(Camera.main.transform.forward, Quaternion.Euler(-tilt, turn, 0) * Vector3.forward), 0f, 0.002f);
+		Assert.InRange(Vector3.Distance(Camera.main.transform.forward, Quaternion.Euler(-tilt, turn, 0) * Vector3.forward), 0f, 0.002f);
 	}
 
 	[Theory]
