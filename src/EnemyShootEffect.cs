@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class EnemyShootEffect : MonoBehaviour
 {
@@ -45,6 +46,18 @@ public class EnemyShootEffect : MonoBehaviour
 		{
 			CancelInvoke();
 		}
+	}
+
+	/// <summary>
+	/// ApplyEffect after Delay seconds with the blood value set when it was started, so stages
+	/// queued one after another each keep their own value.
+	/// </summary>
+	public IEnumerator ApplyEffectAfter(float Delay)
+	{
+		float Blood = BloodEffectValue;
+		yield return new WaitForSeconds(Delay);
+		BloodEffectValue = Blood;
+		ApplyEffect();
 	}
 	
 }

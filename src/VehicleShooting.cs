@@ -244,11 +244,11 @@ public class VehicleShooting : MonoBehaviour
 		case 3:
 			
 			GetComponent<EnemyShootEffect> ().BloodEffectValue = 0.25f;
-			GetComponent<EnemyShootEffect> ().Invoke ("ApplyEffect", 1.5f);
+			GetComponent<EnemyShootEffect> ().StartCoroutine ("ApplyEffectAfter", 1.5f);
 			GetComponent<EnemyShootEffect> ().BloodEffectValue = 0.35f;
-			GetComponent<EnemyShootEffect> ().Invoke ("ApplyEffect", 4.5f);
+			GetComponent<EnemyShootEffect> ().StartCoroutine ("ApplyEffectAfter", 4.5f);
 			GetComponent<EnemyShootEffect> ().BloodEffectValue = 0.6f;
-			GetComponent<EnemyShootEffect> ().Invoke ("ApplyEffect", 7.5f);
+			GetComponent<EnemyShootEffect> ().StartCoroutine ("ApplyEffectAfter", 7.5f);
 
 			break;
 		}

@@ -128,6 +128,11 @@ public class LevelJobsTests : GameTest
 		KillVehicle();
 		Assert.True(Game.Player_Health < 100);
 		Assert.Equal(Game.Player_Health / 100f, Game.Player_HealthBar.fillAmount);
+		Assert.Equal(0.25f, BleedBehavior.BloodAmount);
+		Run("wait 2");
+		Assert.Equal(0.35f, BleedBehavior.BloodAmount);
+		Run("wait 3");
+		Assert.Equal(0.6f, BleedBehavior.BloodAmount);
 		Assert.True(vehicle.VehicleObj == null);
 		Assert.All(vehicle.BlastPart, b => Assert.True(b.activeSelf));
 		Assert.Equal("2/2", Targets);
