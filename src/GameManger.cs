@@ -36,9 +36,7 @@ public class GameManger : MonoBehaviour
 				if (!Is_Test) {
 						SelectedLevel = PlayerPrefs.GetInt (MyGamePrefs.Selected_Level);
 				}
-				// This reads the stored pref, not SelectedLevel, so with Is_Test set the ad may
-				// get a different level than the one played.
-				AdsManager.myScript.IngameAd (PlayerPrefs.GetInt (MyGamePrefs.Selected_Level));
+				AdsManager.myScript.IngameAd (SelectedLevel);
 		}
 
 		void Update ()
