@@ -18,6 +18,7 @@ public class PopUp_Tween : MonoBehaviour
     public bool Is_PopUpShowing;
 
     private int popupvalue = 0;
+    private float YesX;
 
 	// Use this for initialization
 	void Start () 
@@ -35,6 +36,7 @@ public class PopUp_Tween : MonoBehaviour
     void Awake()
     {
         myScript = this;
+        YesX = Btn_Yes.transform.localPosition.x;
     }
 
     public void PopUp_In(bool Is_ClosebtnNeed, string Ttl, string ContentText,int value)
@@ -46,9 +48,9 @@ public class PopUp_Tween : MonoBehaviour
 
         Is_CloseNeed = Is_ClosebtnNeed;
         Alpha.gameObject.SetActive(true);
-        iTween.MoveTo(Panel.gameObject, iTween.Hash("x",1500f,"y",0,"time",0,"islocal",true,"delay",0,"easeytype",iTween.EaseType.linear));
-        iTween.ScaleTo(Panel.gameObject, iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"delay",0.1f,"easeytype",iTween.EaseType.linear));
-        iTween.MoveTo(Panel.gameObject, iTween.Hash("x",0f,"y",0,"time",1,"islocal",true,"delay",0.1f,"easeytype",iTween.EaseType.linear));
+        iTween.MoveTo(Panel.gameObject, iTween.Hash("x",1500f,"y",0,"time",0,"islocal",true,"delay",0,"easetype",iTween.EaseType.linear));
+        iTween.ScaleTo(Panel.gameObject, iTween.Hash("x",1f,"y",1f,"time",1f,"islocal",true,"delay",0.1f,"easetype",iTween.EaseType.linear));
+        iTween.MoveTo(Panel.gameObject, iTween.Hash("x",0f,"y",0,"time",1,"islocal",true,"delay",0.1f,"easetype",iTween.EaseType.linear));
 
         if(Is_ClosebtnNeed)
         {
@@ -60,6 +62,7 @@ public class PopUp_Tween : MonoBehaviour
         {
             Btn_Close.gameObject.SetActive(false);
             Btn_No.gameObject.SetActive(true);
+            iTween.MoveTo(Btn_Yes.gameObject, iTween.Hash("x",YesX,"time",0f,"islocal",true,"delay",0.0f,"easetype",iTween.EaseType.easeOutSine));
         }
     }
 
@@ -67,8 +70,8 @@ public class PopUp_Tween : MonoBehaviour
     {
         Is_PopUpShowing = false;
         Alpha.gameObject.SetActive(false);
-        iTween.ScaleTo(Panel.gameObject, iTween.Hash("x",0f,"y",0f,"time",1f,"islocal",true,"delay",0,"easeytype",iTween.EaseType.linear));
-        iTween.MoveTo(Panel.gameObject, iTween.Hash("x",-1500f,"y",0,"time",1,"islocal",true,"delay",0,"easeytype",iTween.EaseType.linear));
+        iTween.ScaleTo(Panel.gameObject, iTween.Hash("x",0f,"y",0f,"time",1f,"islocal",true,"delay",0,"easetype",iTween.EaseType.linear));
+        iTween.MoveTo(Panel.gameObject, iTween.Hash("x",-1500f,"y",0,"time",1,"islocal",true,"delay",0,"easetype",iTween.EaseType.linear));
         Btn_Close.gameObject.SetActive(false);
         Btn_No.gameObject.SetActive(false);
         MenuManager.myScript.Is_ExitPopUpShowing = false;
