@@ -173,11 +173,13 @@ public class DailyBonusLogic : MonoBehaviour {
 
 	/// <summary>
 	/// Value is 1-based and greys ClimeBtns[Value-1]. Only day 1 stores today as the collected day.
-	/// Every claim stores its day as the last bonus taken, so it is not offered again.
+	/// Every claim stores its day as the last bonus taken and disables its button, so it is not
+	/// offered again.
 	/// </summary>
 	public void CheckBonusValue(int Value)
 	{
 		PlayerPrefs.SetInt(MyGamePrefs.Day_LastBonusNo,Value);
+		ClimeBtns[Value-1].GetComponent<Button>().enabled = false;
 		switch(Value)
 		{
 		case 1:

@@ -200,6 +200,7 @@ public class MenuRulesTests : GameTest
 		if (claim > 0)
 		{
 			Run("DailyBonusLogic.CheckBonusValue " + claim);
+			Assert.False(DailyBonusLogic.myScript.ClimeBtns[claim - 1].GetComponent<Button>().enabled);
 			Load("Menu");
 			Run("wait 1");
 		}
