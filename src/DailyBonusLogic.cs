@@ -134,39 +134,22 @@ public class DailyBonusLogic : MonoBehaviour {
 	{
 		for(int i=0;i<8;i++)
 		{
-			if(Value==7)
+			if(i<Value || i<Day_LastBonusNo)
 			{
-				if(i<Value || i<Day_LastBonusNo)
-				{
-					ClimeBtns[i].GetComponent<Image>().sprite = GryBar;
-					RightMarks[i].gameObject.SetActive(true);
-					ClimeBtns[i].GetComponent<Button>().enabled = false;
-				}
-				else
-				{
-					ClimeBtns[i].GetComponent<Image>().sprite = GreenBar;
-					ClimeBtns[i].GetComponent<Button>().enabled = true;
-				}
+				ClimeBtns[i].GetComponent<Image>().sprite = GryBar;
+				RightMarks[i].gameObject.SetActive(true);
+				ClimeBtns[i].GetComponent<Button>().enabled = false;
 			}
-			else
+			if(i==Value && i>=Day_LastBonusNo)
 			{
-				if(i<Value || i<Day_LastBonusNo)
-				{
-					ClimeBtns[i].GetComponent<Image>().sprite = GryBar;
-					RightMarks[i].gameObject.SetActive(true);
-					ClimeBtns[i].GetComponent<Button>().enabled = false;
-				}
-				if(i==Value && i>=Day_LastBonusNo)
-				{
-					ClimeBtns[i].GetComponent<Image>().sprite = GreenBar;
-					ClimeBtns[i].GetComponent<Button>().enabled = true;
-				}
-				if(i>Value)
-				{
-					ClimeBtns[i].GetComponent<Image>().sprite = GryBar;
-					RightMarks[i].gameObject.SetActive(false);
-					ClimeBtns[i].GetComponent<Button>().enabled = false;
-				}
+				ClimeBtns[i].GetComponent<Image>().sprite = GreenBar;
+				ClimeBtns[i].GetComponent<Button>().enabled = true;
+			}
+			if(i>Value)
+			{
+				ClimeBtns[i].GetComponent<Image>().sprite = GryBar;
+				RightMarks[i].gameObject.SetActive(false);
+				ClimeBtns[i].GetComponent<Button>().enabled = false;
 			}
 		}
 	}
