@@ -136,11 +136,11 @@ public class CameraController : MonoBehaviour {
 										// A drag across the full screen width turns 180 degrees at
 										// field of view 40. At 20 it turns 90, so a zoomed view
 										// turns slower. A full-height drag turns 90 degrees at 40.
-										float temp = xTemp + ( secondPoint.x - firstPoint.x)* 180 / Screen.width * (_targetFieldOfView / 40);
-										float temp2 = yTemp +  (secondPoint.y - firstPoint.y )* 90/ Screen.height* (_targetFieldOfView / 40);
+										float dragRotationX = xTemp + ( secondPoint.x - firstPoint.x)* 180 / Screen.width * (_targetFieldOfView / 40);
+										float dragRotationY = yTemp +  (secondPoint.y - firstPoint.y )* 90/ Screen.height* (_targetFieldOfView / 40);
 										
-										rotationX = Mathf.Clamp (temp, _minXAngle + _targetFieldOfView / 20,_maxXAngle  + _targetFieldOfView / 20 );
-										rotationY = Mathf.Clamp (temp2, _minYAngle + _targetFieldOfView / 20, _maxYAngle  + _targetFieldOfView / 20);
+										rotationX = Mathf.Clamp (dragRotationX, _minXAngle + _targetFieldOfView / 20,_maxXAngle  + _targetFieldOfView / 20 );
+										rotationY = Mathf.Clamp (dragRotationY, _minYAngle + _targetFieldOfView / 20, _maxYAngle  + _targetFieldOfView / 20);
 									}
 								}
 						}

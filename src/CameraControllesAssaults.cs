@@ -130,13 +130,13 @@ public class CameraControllesAssaults : MonoBehaviour
 												// Drag scale: a full screen width is 180 degrees at
 												// field of view 40, and a full height is 90. At 60,
 												// a full width is 270 degrees before clamping.
-												float temp = xTemp + (secondPoint.x - firstPoint.x) * 180 / Screen.width * (_targetFieldOfView / 40);
-												float temp2 = yTemp + (secondPoint.y - firstPoint.y) * 90 / Screen.height * (_targetFieldOfView / 40);
+												float dragRotationX = xTemp + (secondPoint.x - firstPoint.x) * 180 / Screen.width * (_targetFieldOfView / 40);
+												float dragRotationY = yTemp + (secondPoint.y - firstPoint.y) * 90 / Screen.height * (_targetFieldOfView / 40);
 												
 												// Both limits move up by fieldOfView / 20, for
 												// example 3 degrees at 60.
-												rotationX = Mathf.Clamp (temp, _minXAngle + _targetFieldOfView / 20, _maxXAngle + _targetFieldOfView / 20);
-												rotationY = Mathf.Clamp (temp2, _minYAngle + _targetFieldOfView / 20, _maxYAngle + _targetFieldOfView / 20);
+												rotationX = Mathf.Clamp (dragRotationX, _minXAngle + _targetFieldOfView / 20, _maxXAngle + _targetFieldOfView / 20);
+												rotationY = Mathf.Clamp (dragRotationY, _minYAngle + _targetFieldOfView / 20, _maxYAngle + _targetFieldOfView / 20);
 										}
 								}
 						}
