@@ -220,59 +220,59 @@ public class RayCastFire_Assault : MonoBehaviour {
                 print("Name : " + hit.transform.name);
                 // The blood is lowered one world unit and placed without rotation.
                 o = Instantiate(BloodPart, hit.point - new Vector3(0f, 1f, 0f), Quaternion.identity) as GameObject;
-                GameObject temp = hit.transform.parent.parent.gameObject;
+                GameObject enemyDetails = hit.transform.parent.parent.gameObject;
                 // The damage comes from the controller's ChestValue, so each enemy can tune it.
-                // temp holds ShootingEnemyDetails, and its parent holds the controller.
-                temp.GetComponent<ShootingEnemyDetails>().Health -= temp.transform.parent.GetComponent<EnemyControllerAssault1>().ChestValue;
-                temp.GetComponent<ShootingEnemyDetails>().CheckHealth();
+                // enemyDetails holds ShootingEnemyDetails, and its parent holds the controller.
+                enemyDetails.GetComponent<ShootingEnemyDetails>().Health -= enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().ChestValue;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().CheckHealth();
                 // The hit reaction is triggered before the death check.
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
                 CheckBulletEffect(hit.transform.parent.parent.parent.gameObject);
             } else if (hit.transform.tag == "Hand_Left1" || hit.transform.tag == "Hand_Right1") {
                 print("Name : " + hit.transform.name);
                 o = Instantiate(BloodPart, hit.point - new Vector3(0f, 1f, 0f), Quaternion.identity) as GameObject;
                 // The first hand set sits six levels below the health object, and the second set
                 // seven.
-                GameObject temp = hit.transform.parent.parent.parent.parent.parent.parent.gameObject;
-                temp.GetComponent<ShootingEnemyDetails>().Health -= temp.transform.parent.GetComponent<EnemyControllerAssault1>().Hand_Value;
-                temp.GetComponent<ShootingEnemyDetails>().CheckHealth();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
-                // The health bar lives one level above temp.
+                GameObject enemyDetails = hit.transform.parent.parent.parent.parent.parent.parent.gameObject;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().Health -= enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().Hand_Value;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().CheckHealth();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
+                // The health bar lives one level above enemyDetails.
                 CheckBulletEffect(hit.transform.parent.parent.parent.parent.parent.parent.parent.gameObject);
             } else if (hit.transform.tag == "Hand_Left2" || hit.transform.tag == "Hand_Right2") {
                 print("Name : " + hit.transform.name);
                 o = Instantiate(BloodPart, hit.point - new Vector3(0f, 1f, 0f), Quaternion.identity) as GameObject;
-                GameObject temp = hit.transform.parent.parent.parent.parent.parent.parent.parent.gameObject;
-                temp.GetComponent<ShootingEnemyDetails>().Health -= temp.transform.parent.GetComponent<EnemyControllerAssault1>().Hand_Value;
-                temp.GetComponent<ShootingEnemyDetails>().CheckHealth();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
+                GameObject enemyDetails = hit.transform.parent.parent.parent.parent.parent.parent.parent.gameObject;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().Health -= enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().Hand_Value;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().CheckHealth();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
                 CheckBulletEffect(hit.transform.parent.parent.parent.parent.parent.parent.parent.parent.gameObject);
             } else if (hit.transform.tag == "Leg_Left1" || hit.transform.tag == "Leg_Right1") {
                 print("Name : " + hit.transform.name);
                 o = Instantiate(BloodPart, hit.point - new Vector3(0f, 1f, 0f), Quaternion.identity) as GameObject;
                 // The first leg set sits two levels down and the second set three.
-                GameObject temp = hit.transform.parent.parent.gameObject;
-                temp.GetComponent<ShootingEnemyDetails>().Health -= temp.transform.parent.GetComponent<EnemyControllerAssault1>().Leg_Value;
-                temp.GetComponent<ShootingEnemyDetails>().CheckHealth();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
+                GameObject enemyDetails = hit.transform.parent.parent.gameObject;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().Health -= enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().Leg_Value;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().CheckHealth();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
                 CheckBulletEffect(hit.transform.parent.parent.parent.gameObject);
             } else if (hit.transform.tag == "Leg_Left2" || hit.transform.tag == "Leg_Right2") {
                 print("Name : " + hit.transform.name);
                 o = Instantiate(BloodPart, hit.point - new Vector3(0f, 1f, 0f), Quaternion.identity) as GameObject;
-                GameObject temp = hit.transform.parent.parent.parent.gameObject;
-                temp.GetComponent<ShootingEnemyDetails>().Health -= temp.transform.parent.GetComponent<EnemyControllerAssault1>().Leg_Value;
-                temp.GetComponent<ShootingEnemyDetails>().CheckHealth();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
-                temp.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
+                GameObject enemyDetails = hit.transform.parent.parent.parent.gameObject;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().Health -= enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().Leg_Value;
+                enemyDetails.GetComponent<ShootingEnemyDetails>().CheckHealth();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().HitReaction();
+                enemyDetails.transform.parent.GetComponent<EnemyControllerAssault1>().CheckDead(100);
                 CheckBulletEffect(hit.transform.parent.parent.parent.parent.gameObject);
             } else if (hit.transform.tag == "VehicleBeast") {
                 // This effect is not parented and keeps the prefab's rotation. It is spawned
                 // alongside the normal-facing decal.
-                GameObject e = Instantiate(impactmetal, hit.point, impactmetal.transform.rotation) as GameObject;
+                Instantiate(impactmetal, hit.point, impactmetal.transform.rotation);
                 o = Instantiate(impactnormal, hit.point, Quaternion.FromToRotation(Vector3.up, hit.normal)) as GameObject;
                 o.transform.localRotation = o.transform.localRotation * Quaternion.Euler(0, Random.Range(-90, 90), 0);
                 o.transform.localScale = new Vector3(3, 3, 3);
