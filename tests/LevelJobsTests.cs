@@ -1,4 +1,4 @@
-// The level jobs (18-27 of jobs.md), each played as the player plays it: a mission chosen on the menu, the
+// The level jobs, each played as the player plays it: a mission chosen on the menu, the
 // level reached through the Loading scene, then typed commands.
 using System;
 using System.IO;
@@ -52,7 +52,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job18_TaskOutStartsTheChosenLevelWithTheSniperAndTargetCount()
+	public void TaskOutStartsTheChosenLevelWithTheSniperAndTargetCount()
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1", false);
 		Task_Tween task = Task_Tween.myScript;
@@ -71,7 +71,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job19_MouseTurnsTheCameraAndZTogglesTheScope()
+	public void MouseTurnsTheCameraAndZTogglesTheScope()
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		Camera cam = Camera.main;
@@ -85,7 +85,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job20_AShotInTheChestDamagesTheEnemyShowsItsBarAndBlood()
+	public void AShotInTheChestDamagesTheEnemyShowsItsBarAndBlood()
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		Assert.Equal(-1, Bar(Enemy));
@@ -101,7 +101,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job21_AHitEnemyFlinchesThenDiesOnceCountedAndRemoved()
+	public void AHitEnemyFlinchesThenDiesOnceCountedAndRemoved()
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		EnemyControllerAssault1 enemy = Enemy;
@@ -118,7 +118,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job22_TheHitVehicleShootsBackBlowsUpAndItsKillCompletesTheLevel()
+	public void TheHitVehicleShootsBackBlowsUpAndItsKillCompletesTheLevel()
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		VehicleShooting vehicle = Vehicle;
@@ -141,7 +141,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job23_TheEnemyWearsHealthDownThenTheLifeOfferAndItsAnswers()
+	public void TheEnemyWearsHealthDownThenTheLifeOfferAndItsAnswers()
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		Run("wait 5");
@@ -163,7 +163,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job24_TheTimerRunsOutContinueAddsFifteenSecondsCloseFailsWithTimeUp()
+	public void TheTimerRunsOutContinueAddsFifteenSecondsCloseFailsWithTimeUp()
 	{
 		PlayFromMenu("LoadLevel_CampSniper1 1");
 		KillEnemy();
@@ -184,7 +184,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job25_TheDefeatPageThenRetryReloadsTheLevelAndMenuReturnsToTheMenu()
+	public void TheDefeatPageThenRetryReloadsTheLevelAndMenuReturnsToTheMenu()
 	{
 		MenuTestHelpers.BonusCollected(0);
 		PlayFromMenu("LoadLevel_CampSniper1 1");
@@ -207,7 +207,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job26_StoryMissionSwitchesToTheAssaultGunThenCompletes()
+	public void StoryMissionSwitchesToTheAssaultGunThenCompletes()
 	{
 		PlayFromMenu("LoadLevel_CampStory1 1");
 		Assert.Equal("Theme_SnowStory1_1", Application.loadedLevelName);
@@ -233,7 +233,7 @@ public class LevelJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job27_EnemiesAimedAtTheAmmoVehicleWearItDownAndFailTheLevel()
+	public void EnemiesAimedAtTheAmmoVehicleWearItDownAndFailTheLevel()
 	{
 		PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Sniper, 2);
 		PlayFromMenu("LoadLevel_CampSniper1 2");

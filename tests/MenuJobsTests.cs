@@ -1,4 +1,4 @@
-// The menu scene's jobs (shared/jobs.md 1-17), one test each, driven as the host drives the game.
+// The menu scene's jobs, one test each, driven as the host drives the game.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -25,7 +25,7 @@ static class MenuTestHelpers
 public class MenuJobsTests : GameTest
 {
 	[Fact]
-	public void Job01_FirstLaunchSeedsTheSaveAndTheCountersRunUpToTheStoredTotals()
+	public void FirstLaunchSeedsTheSaveAndTheCountersRunUpToTheStoredTotals()
 	{
 		Load("Menu");
 		string[] keys = { MyGamePrefs.Total_Cash, MyGamePrefs.Total_Gold, MyGamePrefs.Total_Rubies, MyGamePrefs.UnlckLevels_Sniper,
@@ -45,7 +45,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job02_EachPageInSetsItsPageAndSlidesItsElementsInAndItsOutSlidesThemAway()
+	public void EachPageInSetsItsPageAndSlidesItsElementsInAndItsOutSlidesThemAway()
 	{
 		BonusCollected(0);
 		Load("Menu");
@@ -91,7 +91,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job03_EscapeGoesBackAPageAndOnTheMenuTogglesTheExitPopupWhoseYesQuits()
+	public void EscapeGoesBackAPageAndOnTheMenuTogglesTheExitPopupWhoseYesQuits()
 	{
 		BonusCollected(0);
 		Load("Menu");
@@ -116,7 +116,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job04_AnUnlockedMissionIsRecordedAndPlayLoadsItsThemeThroughTheLoadingScene()
+	public void AnUnlockedMissionIsRecordedAndPlayLoadsItsThemeThroughTheLoadingScene()
 	{
 		BonusCollected(0);
 		Load("Menu");
@@ -132,7 +132,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job05_AnUnlockedEventIsChosenAndWinningItRaisesTheEventProgress()
+	public void AnUnlockedEventIsChosenAndWinningItRaisesTheEventProgress()
 	{
 		BonusCollected(0);
 		Load("Menu");
@@ -151,7 +151,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job06_WhatToShowReopensThatPageWhenTheMenuStarts()
+	public void WhatToShowReopensThatPageWhenTheMenuStarts()
 	{
 		BonusCollected(0);
 		MyGamePrefs.WhatToShow = 6;
@@ -162,7 +162,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job07_ThePacksPageRemembersItsCallerSwitchesPacksAndReturns()
+	public void ThePacksPageRemembersItsCallerSwitchesPacksAndReturns()
 	{
 		BonusCollected(0);
 		Load("Menu");
@@ -183,7 +183,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job08_PacksExchangeRubiesForGoldAndGoldForCashOnlyWhenAffordable()
+	public void PacksExchangeRubiesForGoldAndGoldForCashOnlyWhenAffordable()
 	{
 		BonusCollected(0);
 		Load("Menu");
@@ -197,7 +197,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job09_BuyingRubiesIsNeverPaidAndTheLabelsShowTheStoredPriceElseBuy()
+	public void BuyingRubiesIsNeverPaidAndTheLabelsShowTheStoredPriceElseBuy()
 	{
 		BonusCollected(0);
 		PlayerPrefs.SetString(InAppPurchaseManager.allSkus[1], "$1.99");
@@ -208,7 +208,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job10_TheDailyBonusShowsWhenDuePaysTheDaysRewardAndCloses()
+	public void TheDailyBonusShowsWhenDuePaysTheDaysRewardAndCloses()
 	{
 		Load("Menu");
 		Run("wait 1");
@@ -230,7 +230,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job11_EnergyShowsItsCountCountsDownAndGainsAPointEachPeriod()
+	public void EnergyShowsItsCountCountsDownAndGainsAPointEachPeriod()
 	{
 		BonusCollected(0);
 		PlayerPrefs.SetInt(MyGamePrefs.EnergyValue, 0);
@@ -248,7 +248,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job12_OnMenuStartTheAchievementsWhoseProgressIsMetAreUnlocked()
+	public void OnMenuStartTheAchievementsWhoseProgressIsMetAreUnlocked()
 	{
 		foreach (string key in new[] { MyGamePrefs.UnlckLevels_Sniper, MyGamePrefs.UnlckLevels_Assault, MyGamePrefs.UnlckLevels_Story })
 			PlayerPrefs.SetInt(key, 5);
@@ -258,7 +258,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job13_TheSignInLabelReadsTheConfigAtFiveSecondsAndTheServiceAtNine()
+	public void TheSignInLabelReadsTheConfigAtFiveSecondsAndTheServiceAtNine()
 	{
 		try
 		{
@@ -278,7 +278,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job14_TheSavedLanguageIsShownListedAndSetLanguageSwitchesIt()
+	public void TheSavedLanguageIsShownListedAndSetLanguageSwitchesIt()
 	{
 		PlayerPrefs.SetString("selectedLanguage", "French");
 		Load("Menu");
@@ -291,7 +291,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job15_TheCollectedObjectCountsAreStoredOnTheFirstRunAndLoadedAfter()
+	public void TheCollectedObjectCountsAreStoredOnTheFirstRunAndLoadedAfter()
 	{
 		Load("Menu");
 		Run("wait 0.1");
@@ -305,7 +305,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job16_CampsShowTheirContentOrLockFromProgressAndTheBarsColourTheUnlockedLevels()
+	public void CampsShowTheirContentOrLockFromProgressAndTheBarsColourTheUnlockedLevels()
 	{
 		PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Sniper, 7);
 		PlayerPrefs.SetInt(MyGamePrefs.UnlckLevels_Assault, 6);
@@ -320,7 +320,7 @@ public class MenuJobsTests : GameTest
 	}
 
 	[Fact]
-	public void Job17_TheHelpPageShowsTheHelpTextAndLegacyGuiTexturesAreSizedToTheScreen()
+	public void TheHelpPageShowsTheHelpTextAndLegacyGuiTexturesAreSizedToTheScreen()
 	{
 		int width = Screen.width, height = Screen.height;
 		try
